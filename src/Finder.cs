@@ -9,6 +9,7 @@ namespace myPart
     public partial class Finder : WebPart
     {
         string _mySource = null;
+        Silverlight slc = null;
 
         /// <summary>
         /// Editors can change this in the browser, and with Shared scope the value applies to every
@@ -47,8 +48,6 @@ namespace myPart
         }
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            base.RenderContents(writer);
-
             // Create then render controls.
             this.EnsureChildControls();        
 

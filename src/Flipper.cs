@@ -15,6 +15,7 @@ namespace myPart
         /// replaced by any shared personalization value.
         /// </summary>
         private string _mySource;
+        private Silverlight slc;
         
         /// <summary>
         /// Shared scope means one value is stored for every user, and WebBrowsable lets editors
@@ -61,7 +62,6 @@ namespace myPart
 
          protected override void RenderContents(HtmlTextWriter writer)
          {
-             base.RenderContents(writer);
              // Makes sure the embedded control exists before rendering, even if child controls
              // were not built earlier.
              EnsureChildControls();
