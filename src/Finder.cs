@@ -28,7 +28,7 @@ namespace myPart
         public Finder()
         {
             // The package loads from this path until an editor sets another one.
-            this._mySource = ("ClientBin/SLChicago.xap"); // Set default source.
+            this._mySource = "ClientBin/SLChicago.xap"; // Set default source.
             this.slc = null;  // Initialize childcontrol.
             this.Height = new Unit(400);
         }
